@@ -111,10 +111,9 @@ namespace VeldeTix
                 cPCSAVEFILE = ini.IniReadValue("Setting", "PCSAVEFILE");
                 if (cPCSAVEFILE.Trim() != "")
                 {
-                    // @@DATETIME becomes the current time. "hh" is a 12-hour clock with no AM/PM,
-                    // so two runs twelve hours apart can produce the same name, for example
-                    // 20240101-030000000000 at both 3 AM and 3 PM.
-                    cPCSAVEFILE = cPCSAVEFILE.Replace("@@DATETIME", DateTime.Now.ToString("yyyyMMdd-hhmmssffffff"));
+                    // @@DATETIME becomes the current time, on a 24-hour clock, for example
+                    // 20240101-150000000000 at 3 PM.
+                    cPCSAVEFILE = cPCSAVEFILE.Replace("@@DATETIME", DateTime.Now.ToString("yyyyMMdd-HHmmssffffff"));
                     textBoxPcFile.Text = cPCSAVEFILE;
                 }
                 cCLCOMMAND = ini.IniReadValue("Setting", "CLCOMMAND");
@@ -151,8 +150,10 @@ namespace VeldeTix
                     throw new Exception("Password is required.");
                 }
 
-                // A new AS400 object is created on each connect. The previous one is not
-                // disconnected here.
+                // A new AS400 object is created on each connect. The previous one is disconnected
+                // first.
+                if (ibmi != null)
+                    ibmi.disconnectAllServices();
                 ibmi = new AS400();
                 //--Need to do this to prevent schedule connection errors for some reason.
                 ibmi.setGuiAvailable(false);
@@ -318,8 +319,8 @@ namespace VeldeTix
                     {
                         throw new Exception("File " + textBoxPcFile.Text + " appears to be 0 bytes. Upload cancelled.");
                     }
-                    // If the lookup fails, this counts as "not existing" and skips the replace
-                    // prompt.
+                    // If the lookup fails, the upload stops with the lookup error instead of
+                    // skipping the replace prompt.
                     if (fileexistsIFS(sIFSFileToUpload))
                     {
                         var msgres = MessageBox.Show("Replace existing save file " + textBoxSaveFile.Text.Trim() + " in library " + textBoxSaveFileLib.Text.Trim(), Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -328,6 +329,10 @@ namespace VeldeTix
                         {
                             return;
                         }
+                    }
+                    else if (_LastError != "")
+                    {
+                        throw new Exception(_LastError);
                     }
 
                     //--Make sure save file is cleared/0
@@ -402,9 +407,8 @@ namespace VeldeTix
                         throw new Exception("Save file name can only be 10 characters.");
                     }
 
-                    // This checks the untrimmed path, while the read below uses the trimmed one.
-                    // Paths with surrounding spaces can therefore skip the replace prompt.
-                    if (File.Exists(textBoxPcFile.Text))
+                    // This checks the trimmed path, the same one that the read below writes to.
+                    if (File.Exists(textBoxPcFile.Text.Trim()))
                     {
                         var msgres = MessageBox.Show("Replace PC file " + textBoxPcFile.Text, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
@@ -469,9 +473,10 @@ namespace VeldeTix
             try
             {
                 // This throws a NullReferenceException if Connect was never pressed, and the error
-                // is shown as a disconnect error. ibmiconnected is not reset here, so later
-                // actions still pass the connection check.
+                // is shown as a disconnect error. ibmiconnected is reset here, so later actions
+                // are refused until Connect is pressed again.
                 ibmi.disconnectAllServices();
+                ibmiconnected = false;
                 textBoxResponses.Text = textBoxResponses.Text + "Disconnected" + Environment.NewLine;
                 StatusLabel1.Text = "Disconnected";
                 StatusLabel1.ForeColor = Color.Red;
@@ -562,7 +567,7 @@ namespace VeldeTix
         //--Optimal IFS write to file from PC function combined with savef creation parms
         public long writeToIFSFileBuffered(string sFromPCFileName, string sToIFSFileName, bool bReplaceFile, int buffersize = 64000)
         {
-            IFSFileOutputStream ifsoutstream;
+            IFSFileOutputStream ifsoutstream = null;
             IFSFileInfo f;
             _LastError = "";
 
@@ -635,6 +640,8 @@ namespace VeldeTix
             }
             finally
             {
+                if (ifsoutstream != null)
+                    ifsoutstream.close();
                 ifsoutstream = null;
             }
         }
@@ -643,15 +650,16 @@ namespace VeldeTix
         private long readFromIFSFileBuffered(string sFromIFSFileName, string sToLocalPCFileName, int buffersize=64000)
         {
             byte[] bytes = new byte[buffersize];
-            IFSFileInputStream ifsinputstream;
+            IFSFileInputStream ifsinputstream = null;
             IFSFile ifs;
             bool f;
             long lIFSFileSize;
             long lPCFileSize;
             // This is opened outside the try, so a bad local path throws straight to the caller
-            // instead of returning -1. The finally block closes it on both paths, and closing it a
-            // second time after the explicit close has no effect.
-            System.IO.FileStream oStream = new System.IO.FileStream(sToLocalPCFileName, System.IO.FileMode.Create);
+            // instead of returning -1. It is emptied only once the save file is open, so a failed
+            // open leaves an existing PC file as it was. The finally block closes it on both
+            // paths, and closing it a second time after the explicit close has no effect.
+            System.IO.FileStream oStream = new System.IO.FileStream(sToLocalPCFileName, System.IO.FileMode.OpenOrCreate);
             _LastError = "";
 
             try
@@ -667,6 +675,7 @@ namespace VeldeTix
                 // the streams close. If the save file changes during the read, that shows up as a
                 // size mismatch, not as a partial success.
                 lIFSFileSize = ifs.length();
+                oStream.SetLength(0);
                 long lReadLength = 0;
                 // A read of -1 at end of stream, or 0, ends the loop. Each chunk writes only the
                 // count returned, never the whole 64000-byte buffer.
@@ -702,6 +711,8 @@ namespace VeldeTix
             finally
             {
                 oStream.Close();
+                if (ifsinputstream != null)
+                    ifsinputstream.close();
                 ifsinputstream = null;
                 ifs = null;
             }
@@ -723,8 +734,9 @@ namespace VeldeTix
                 objFileInfo.FileName = sIFSFileName;
                 return objFileInfo; ;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                _LastError = ex.Message;
                 objFileInfo.FileName = sIFSFileName.Trim();
                 objFileInfo.FileExists = false;
                 objFileInfo.FileSize = -99999; //means error looking up file
@@ -813,7 +825,7 @@ namespace VeldeTix
                 {
                     //--User TimeStamp value
                     textBoxPcFile.Text = "C:\\ZALRIVIA\\" + textBoxSaveFile.Text.ToUpper().Trim() + "_" +
-                        DateTime.Now.ToString("yyyyMMdd-hhmmssffffff") + ".svf";
+                        DateTime.Now.ToString("yyyyMMdd-HHmmssffffff") + ".svf";
                 }
                 else
                 {
@@ -843,7 +855,7 @@ namespace VeldeTix
                 {
                     //--User TimeStamp value
                     textBoxPcFile.Text = "C:\\ZALRIVIA\\" + textBoxSaveFile.Text.ToUpper().Trim() + "_" +
-                        DateTime.Now.ToString("yyyyMMdd-hhmmssffffff") + ".svf";
+                        DateTime.Now.ToString("yyyyMMdd-HHmmssffffff") + ".svf";
                 }
                 else
                 {
@@ -891,7 +903,7 @@ namespace VeldeTix
                     cPCSAVEFILE = ini.IniReadValue("Setting", "PCSAVEFILE");
                     if (cPCSAVEFILE.Trim() != "")
                     {
-                        cPCSAVEFILE = cPCSAVEFILE.Replace("@@DATETIME", DateTime.Now.ToString("yyyyMMdd-hhmmssffffff"));
+                        cPCSAVEFILE = cPCSAVEFILE.Replace("@@DATETIME", DateTime.Now.ToString("yyyyMMdd-HHmmssffffff"));
                         textBoxPcFile.Text = cPCSAVEFILE;
                     }
                     cCLCOMMAND = ini.IniReadValue("Setting", "CLCOMMAND");

@@ -238,7 +238,7 @@ public class FormMainTests : IDisposable
         Connect();
         Set("textBoxSaveFileLib", "SAVFLIB");
         Set("textBoxSaveFile", "DOWN");
-        Set("textBoxPcFile", pcFile);
+        Set("textBoxPcFile", pcFile + " ");
         answer = DialogResult.Yes;
         Click("buttonDownload_Click");
 
