@@ -336,9 +336,7 @@ namespace VeldeTix
                     }
 
                     //--Make sure save file is cleared/0
-                    string strCommand = "";
-                    strCommand = (String.Format(clrsavf, textBoxSaveFileLib.Text.Trim().ToUpper(), textBoxSaveFile.Text.Trim().ToUpper()));
-                    RunCommand(strCommand);
+                    RunCommand(String.Format(clrsavf, textBoxSaveFileLib.Text.Trim().ToUpper(), textBoxSaveFile.Text.Trim().ToUpper()));
 
                     //--Write local file to IFS use binary conversion so file AS400 expects CCSID 1252
                     long lResult = 0;
@@ -619,7 +617,7 @@ namespace VeldeTix
                     // If the lookup fails, FileSize is -99999, which never equals a real length,
                     // so a lookup error after writing is reported as a size mismatch. For example,
                     // a 500,000-byte PC file must read back as 500,000.
-                    if (lstreamsize != (lstreamread))
+                    if (lstreamsize != lstreamread)
                     {
                         throw new Exception("Local file " + sFromPCFileName + " size does not match new IFS file " +
                             sToIFSFileName + " after local file was written to IFS.");
@@ -628,7 +626,7 @@ namespace VeldeTix
                 finally
                 {
                     if (stream1 != null)
-                        ((IDisposable)stream1).Dispose();
+                        stream1.Dispose();
                 }
 
                 return 0;
@@ -695,7 +693,7 @@ namespace VeldeTix
                 lPCFileSize = fi.Length;
                 // For example, a 1,048,576-byte save file must produce exactly 1,048,576 bytes on
                 // the PC. Any difference is reported through _LastError as a download error.
-                if (lIFSFileSize != (lPCFileSize))
+                if (lIFSFileSize != lPCFileSize)
                 {
                     throw new Exception("Local file " + sToLocalPCFileName + " size does not match new IFS file " +
                         sFromIFSFileName + " after IFS file was written to local file.");
@@ -732,7 +730,7 @@ namespace VeldeTix
                 objFileInfo.FileExists = ifsFile.exists();
                 objFileInfo.FileSize = ifsFile.length();
                 objFileInfo.FileName = sIFSFileName;
-                return objFileInfo; ;
+                return objFileInfo;
             }
             catch (Exception ex)
             {
