@@ -23,7 +23,7 @@ namespace com.ibm.as400.access{
         /// JIT never folds into callers.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        [global::System.Runtime.CompilerServices.SpecialName]
+        [SpecialName]
         public static void baq(){}
     }
 }
